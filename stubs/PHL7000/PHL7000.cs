@@ -1,6 +1,6 @@
 // Stand-in for the PHL7000 terminal's device library, which can't be had here.
 // The terminal's settings live in phl7000.txt in the working directory, one Name=Value line each;
-// the symbol in front of the scanner is the first line of barcodes.txt;
+// the symbol in front of the scanner is the first line of barcodes.txt, its bytes in UTF-8, and a blank line is none;
 // the keypad's Scan, Fn and Alpha keys are the keyboard's F1, F2 and F3.
 using System;
 using System.Collections.Generic;
@@ -128,10 +128,14 @@ namespace PHL7000 {
 			if(lines.Count == 0) {
 				return;
 			}
-			BARCODEData = lines[0];
+			string symbol = lines[0];
 			lines.RemoveAt(0);
 			File.WriteAllLines(FileName, lines.ToArray());
-			BARCODEDataByte = System.Text.Encoding.ASCII.GetBytes(BARCODEData);
+			if(symbol.Length == 0) {
+				return;
+			}
+			BARCODEData = symbol;
+			BARCODEDataByte = System.Text.Encoding.UTF8.GetBytes(BARCODEData);
 			BARCODEByteLen = BARCODEDataByte.Length;
 			if(DataHandler != null) {
 				DataHandler(this, EventArgs.Empty);

@@ -183,20 +183,24 @@ namespace PH7KForm.Tests {
 		}
 
 		[Theory]
-		[InlineData("PHL7000_Sample", "AB1|65|66|49")]
-		[InlineData("PHL7000_Sample_CS", "AB1")]
-		[InlineData("PH7KSample", "AB1")]
+		[InlineData("PHL7000_Sample", "A\u00e91|65|195|169|49")]
+		[InlineData("PHL7000_Sample_CS", "A\u00e91")]
+		[InlineData("PH7KSample", "A\u00e91")]
 		public void Scan_ListsTheFirstSymbolAndTakesItOut(string program, string listed) {
 			Start(program, "");
-			File.WriteAllText("barcodes.txt", "AB1\n");
+			File.WriteAllText("barcodes.txt", "A\u00e91\n\n");
 			Scan();
 			Assert.Equal(listed.Split('|'), Items("listBoxBarcodeData"));
 			Assert.Equal("Successful", Get<StatusBar>("statusBarPHL7K").Text);
-			Assert.Empty(File.ReadAllLines("barcodes.txt"));
+			Assert.Equal(new string[] { "" }, File.ReadAllLines("barcodes.txt"));
 
-			Scan();
-			Assert.Equal(listed.Split('|'), Items("listBoxBarcodeData"));
-			Assert.Equal("Scanning...", Get<StatusBar>("statusBarPHL7K").Text);
+			// A blank line, and then no line left, scan nothing.
+			for(int i = 0; i < 2; i++) {
+				Scan();
+				Assert.Equal(listed.Split('|'), Items("listBoxBarcodeData"));
+				Assert.Equal("Scanning...", Get<StatusBar>("statusBarPHL7K").Text);
+			}
+			Assert.Empty(File.ReadAllLines("barcodes.txt"));
 		}
 
 		[Theory]
