@@ -448,7 +448,7 @@ namespace PHL7000Sample {
 		private void phl7kBC_DataHandler(object sender, EventArgs e) {
 			int i;
 			int len;
-			byte[] data = new byte[1024];
+			byte[] data;
 			
 			listBoxBarcodeData.Items.Add(phl7kBC.BARCODEData);
 			statusBarPHL7K.Text = "Successful";
@@ -458,7 +458,7 @@ namespace PHL7000Sample {
 			MessageBox.Show(len.ToString());
 			
 			for(i = 0; i < len; i++) {
-				listBoxBarcodeData.Items.Add(data.GetValue(i));
+				listBoxBarcodeData.Items.Add(data[i]);
 			}
 		}
 				
